@@ -15,18 +15,17 @@ namespace Plugin.Extension.LogEventSinks
 
         /// <summary>
         /// Maps Serilog levels onto the host log. Only Error and Information keep their level.
-        /// Verbose, Debug, Warning and Fatal all go out as warnings, so Fatal is logged below
-        /// Error.
+        /// Verbose, Debug and Warning all go out as warnings, and Fatal goes out as Error.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             var result = logEvent.RenderMessage(_formatProvider);
 
-            // The exception is passed on only at Error level. At other levels it is dropped and
+            // The exception is passed on only at Error and Fatal. At other levels it is dropped and
             // only the rendered text is kept.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
                 Resto.Front.Api.PluginContext.Log.Error(result, logEvent.Exception);
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
                 Resto.Front.Api.PluginContext.Log.Error(result);
             else if (logEvent.Level == LogEventLevel.Information)
                 Resto.Front.Api.PluginContext.Log.Info(result);
